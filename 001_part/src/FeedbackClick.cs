@@ -1,0 +1,137 @@
+using System;
+using UnityEngine;
+using System.Collections;
+[Serializable]
+/// <summary>
+/// This represents the feedback options and gets feedback type and sets the email subject
+/// </summary>
+public class FeedbackClick : MonoBehaviour{
+	
+	//input for feedback options for clicking and touching
+	public FeedbackClick():base(){
+	}
+	public/*public*/ Ray ray;
+	[System.NonSerialized]
+	public/*public*/ static RaycastHit2D hit2d;
+	public/*public*/ AudioClip clickSound;
+	public/*public*/ global::System.String onClick;
+	public/*public*/ GameObject box1;
+	public/*public*/ GameObject box2;
+	public/*public*/ GameObject box3;
+	public/*public*/ Sprite box11;
+	public/*public*/ Sprite box22;//sprites for checkbox and uncheckbox
+	public/*public*/ SpriteRenderer spot1tex;
+	public/*public*/ SpriteRenderer spot2tex;
+	public/*public*/ SpriteRenderer spot3tex;
+	public/*public*/ GameObject rateMe;//if rate me after send is available
+	public/*public*/ int yesNo;
+	public virtual void  Start (){
+		this.spot1tex=(this.box1.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer);//renderer of the positive checkbox
+		this.spot2tex=(this.box2.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer);//renderer of the suggestion checkbox
+		this.spot3tex=(this.box3.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer);//renderer fo the other checkbox
+	}
+	public virtual void  Update (){
+		//Mouse/touch input
+		this.ray=Camera.main.ScreenPointToRay(Input.mousePosition);//create ray at mouse position
+		// A zero direction makes the raycast a point test, so only the collider under the pointer
+		// counts.
+		var pos1 = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+		var v2 = new Vector2(pos1.x, pos1.y);
+		var v3 = Vector2.zero;
+		var newVar = Physics2D.Raycast(v2, v3);
+		FeedbackClick.hit2d=newVar;//projection using the 2D raycast
+		// hit2d.transform is null when nothing is under the pointer, so reading its name throws on
+		// clicks over empty space.
+		if (Input.GetMouseButtonDown(0)){//Get the name of the object being clicked
+			var transform = FeedbackClick.hit2d.transform;
+			var naming = transform.name;
+			this.onClick=naming;
+		}
+		// An action fires only when press and release land on the same object, so dragging off a
+		// button cancels it.
+		if (Input.GetMouseButtonUp(0)){
+			var newUp = FeedbackClick.hit2d.transform;
+			// The first number of whichBox is 1 positive, 2 suggestion, 3 other; destroy2 tests it
+			// to decide on the rating prompt.
+			if (newUp.name==this.onClick && newUp.name=="Positive"){//if positive checkbox is pressed
+				this.spot1tex.sprite=this.box11;//change positive to check
+				this.spot2tex.sprite=this.box22;//change suggestion to uncheck
+				this.spot3tex.sprite=this.box22;//change other to uncheck
+				if (PlayerPrefs.GetInt("UnlockFullGame")==1) {
+					global::CreateEmailBox.whichBox="Type: 1 - 2";
+				}//if full game change type 1 to 2 else type 1 to 1
+				else{
+					global::CreateEmailBox.whichBox="Type: 1 - 1";
+				}
+				this.audio.PlayOneShot(this.clickSound);
+			}
+			if (hit2d.transform.name==this.onClick && hit2d.transform.name=="Negative"){//suggestion checkbox was pressed
+				this.spot1tex.sprite=this.box22;
+				this.spot2tex.sprite=this.box11;
+				this.spot3tex.sprite=this.box22;
+				if (PlayerPrefs.GetInt("UnlockFullGame")==1) {
+					global::CreateEmailBox.whichBox="Type: 2 - 2";
+				}//if full game change type 2 to 2 else 2 to 1
+				else{
+					global::CreateEmailBox.whichBox="Type: 2 - 1";
+				}
+				this.audio.PlayOneShot(this.clickSound);
+			}
+			if (hit2d.transform.name==this.onClick && hit2d.transform.name=="Other"){//If other checkbox is pressed
+				this.spot1tex.sprite=this.box22;
+				this.spot2tex.sprite=this.box22;
+				this.spot3tex.sprite=this.box11;
+				if (PlayerPrefs.GetInt("UnlockFullGame")==1) {
+					global::CreateEmailBox.whichBox="Type: 3 - 2";
+				}//if full game change 3 to 2 else 3 to 1
+				else{
+					global::CreateEmailBox.whichBox="Type: 3 - 1";
+				}
+				this.audio.PlayOneShot(this.clickSound);
+			}
+			if (hit2d.transform.name==this.onClick && hit2d.transform.name=="Feedback Send"){//send email
+				// SendMessage reaches SendEmail2 on any component of this object.
+				this.SendMessage(methodName:"SendEmail2");//call the send email function
+				// feedbackOff is set on send and cancel but not on later, so "Feedback Later"
+				// leaves the panel free to return.
+				PlayerPrefs.SetInt("feedbackOff", value:1);
+				this.audio.PlayOneShot(this.clickSound);
+				this.StartCoroutine(this.destroy2());
+			}
+			if (hit2d.transform.name==this.onClick && hit2d.transform.name=="Feedback Cancel"){//Button pressed
+				this.audio.PlayOneShot(this.clickSound);
+				PlayerPrefs.SetInt("feedbackOff", value:1);//did not get feedback
+				this.StartCoroutine(this.destroy());
+			}
+			if (hit2d.transform.name==this.onClick && hit2d.transform.name=="Feedback Later"){//request is later the feedback page
+				this.audio.PlayOneShot(this.clickSound);
+				this.StartCoroutine(this.destroy());
+			}
+		}
+	}
+	public virtual IEnumerator  destroy (){
+		//Destroy
+		var newVar = this.transform.parent.transform.position.y-1000;
+		var newVar2 = this.transform.parent.transform.position;
+		newVar2.y = newVar;
+		this.transform.parent.transform.position=newVar2;
+		yield return new WaitForSeconds(1);
+		UnityEngine.Object.Destroy(this.transform.parent.gameObject);//distroy the menu
+	}
+	public virtual IEnumerator  destroy2 (){
+		//Destory when email is sent. ask rate me option
+		yield return new WaitForSeconds(0.75f);
+		var newVar3 = this.transform.parent.transform.position.y-1000;
+		var newVar4 = this.transform.parent.transform.position;
+		newVar4.y = newVar3;
+		this.transform.parent.transform.position=newVar4;
+		// Only positive feedback, full game or not, opens the rating prompt.
+		if (global::CreateEmailBox.whichBox=="Type: 1 - 1" || global::CreateEmailBox.whichBox=="Type: 1 - 2"){//return rate me
+			UnityEngine.Object.Instantiate(this.rateMe, new Vector3(0, 0, 0), Quaternion.identity);
+		}
+		yield return new WaitForSeconds(1);
+		UnityEngine.Object.Destroy(this.transform.parent.gameObject);
+	}
+	public virtual void  Main (){
+	}
+}
