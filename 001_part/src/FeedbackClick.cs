@@ -40,16 +40,16 @@ public class FeedbackClick : MonoBehaviour{
 		var v3 = Vector2.zero;
 		var newVar = Physics2D.Raycast(v2, v3);
 		FeedbackClick.hit2d=newVar;//projection using the 2D raycast
-		// hit2d.transform is null when nothing is under the pointer, so reading its name throws on
-		// clicks over empty space.
+		// hit2d.transform is null when nothing is under the pointer; an empty name marks a press over
+		// nothing.
 		if (Input.GetMouseButtonDown(0)){//Get the name of the object being clicked
 			var transform = FeedbackClick.hit2d.transform;
-			var naming = transform.name;
+			var naming = transform != null ? transform.name : "";
 			this.onClick=naming;
 		}
 		// An action fires only when press and release land on the same object, so dragging off a
 		// button cancels it.
-		if (Input.GetMouseButtonUp(0)){
+		if (Input.GetMouseButtonUp(0) && FeedbackClick.hit2d.transform != null){
 			var newUp = FeedbackClick.hit2d.transform;
 			// The first number of whichBox is 1 positive, 2 suggestion, 3 other; destroy2 tests it
 			// to decide on the rating prompt.

@@ -814,13 +814,13 @@ public class Closet
                 else if (onClick == ("ending12"))
                         Application.LoadLevel("Scene2 - Lily Murder Ending");
                 else if (onClick == ("ending13"))
-                        Application.LoadLevel("Scene2 - Loser Ending");
+                        Application.LoadLevel("Scene4 - Lovers Ending");
                 else if (onClick == ("ending14"))
-                        Application.LoadLevel("Scene2 - Loser Ending");
+                        Application.LoadLevel("Scene4 - Yandere Ending");
                 else if (onClick == ("ending15"))
-                        Application.LoadLevel("Scene2 - Loser Ending");
+                        Application.LoadLevel("Scene4 - Evil Time Machine Ending");
                 else if (onClick == ("ending16"))
-                        Application.LoadLevel("Scene2 - Loser Ending");
+                        Application.LoadLevel("Scene4 - Good Time Machine Ending");
         }
 
         /// <summary>

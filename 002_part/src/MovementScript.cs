@@ -51,10 +51,10 @@ public class MovementScript : MonoBehaviour
 				speed = speed + 0.008f;
 		}
 		if (Input.GetMouseButtonDown(0))
-			onClick = TestScript.hit2d.transform.name;
+			onClick = TestScript.hit2d.transform != null ? TestScript.hit2d.transform.name : "";
 		// Skip needs the press and release on the same object, the intro seen before, and ready,
 		// which is set only after the opening slide and cleared when the timed finish begins.
-		if (Input.GetMouseButtonUp(0) && TestScript.hit2d.transform.name=="lily intro bg")
+		if (Input.GetMouseButtonUp(0) && TestScript.hit2d.transform != null && TestScript.hit2d.transform.name=="lily intro bg")
 		if(PlayerPrefs.GetInt("introDone")==1 && ready ==invFlag && onClick == TestScript.hit2d.transform.name)
 		moveOn2();
 	}

@@ -419,8 +419,8 @@ public class creditsscene : MonoBehaviour {
 			tmNames = f1.GetComponent<TextMesh>();
 			tmNames.color = Color.white;
 			audio.PlayOneShot(g1);
-			// counter3 steps: song 1 at 0, song 2 at 1, then song 1 at 3. counter3 is never reset,
-			// so other songs in between do not break this sequence.
+			// counter3 steps: song 1 at 0, song 2 at 1, then song 1 at 3. Other songs do not reset
+			// counter3, so they do not break this sequence.
 			if(counter3 == 0) {
 				counter3++;
 				stopper = false;
@@ -549,9 +549,9 @@ public class creditsscene : MonoBehaviour {
 			PlayerPrefs.SetInt("Shared", 1);
 			audio.PlayOneShot(secretUnlocked);
 		}
-		// counter3 stays at 4, so every later pie call saves the key again, replays the sound and
-		// messages Texter again.
+		// Reaching 4 saves the key once; counter3 then starts over.
 		if(counter3 == 4) {
+			counter3 = 0;
 			PlayerPrefs.SetInt("supported", 1);
 			audio.PlayOneShot(secretUnlocked);
 			// Needs an active object named Texter with a changer receiver in the scene.
