@@ -29,7 +29,6 @@ namespace UnityEngine {
 			this.z = z;
 		}
 
-		public static Vector3 zero => new Vector3(0, 0, 0);
 		public static Vector3 up => new Vector3(0, 1, 0);
 		public static Vector3 forward => new Vector3(0, 0, 1);
 
