@@ -176,8 +176,9 @@ public static class Player {
 
 	static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action> {
 		["Title"] = () => {
-			Add<TitleMenu>(Make("Title Menu")).transfer2 = Prefab("transfer");
-			var panel = Make("Feedback");
+			var title = Add<TitleMenu>(Make("Title Menu"));
+			title.transfer2 = Prefab("transfer");
+			var panel = title.feedback = Make("Feedback");
 			var box = Button("Feedback Box", panel);
 			box.AddComponent<AudioSource>();
 			var email = Add<CreateEmailBox>(box);

@@ -44,10 +44,12 @@ public class TitleTests : Play {
 	[Theory]
 	[InlineData("Feedback Cancel", 1)]
 	[InlineData("Feedback Later", 0)]
-	public void CancelAndLaterCloseThePanel(string button, int feedbackOff) {
+	public void CancelAndLaterCloseThePanelAndOnlyLaterBringsItBack(string button, int feedbackOff) {
 		Run("click " + button);
 		Assert.Null(GameObject.Find("Feedback"));
 		Assert.Equal(feedbackOff, PlayerPrefs.GetInt("feedbackOff"));
+		Run("scene Title");
+		Assert.Equal(feedbackOff == 0, GameObject.Find("Feedback") != null);
 	}
 
 	[Fact]
