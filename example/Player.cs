@@ -220,8 +220,8 @@ public static class Player {
 			var outfit = Make("Lily Outfit", menu.Lily);
 			outfit.AddComponent<SpriteRenderer>();
 			Add<ChangeOutfit>(outfit);
-			Button("Twitter").AddComponent<ShareButton>();
-			Button("Facebook").AddComponent<ShareButton>();
+			Button("Twitter").AddComponent<ShareButton>().link = "https://example.com/share";
+			Button("Facebook").AddComponent<ShareButton>().link = "https://example.com/share";
 			foreach (var name in new[] { "Start", "clothes Dress", "clothes Casual", "clothes Idol", "clothes Maid", "clothes School", "clothes Swimsuit", "UnlockStuff", "lily charm", "Credits", "Rate", "More Games", "Back" }) Button(name);
 			Songs(menu);
 			var music = Make("Music");
@@ -243,7 +243,7 @@ public static class Player {
 				place.transform.position = new Vector3(x, y, 0);
 				typeof(MoveSprite).GetField(target).SetValue(moves, place.transform);
 			}
-			Add<Changer>(Text("Text", "Lily waits for her day off . . .")).text = "Today is Lily's day off!";
+			Add<Changer>(Text("Text", "The intro's first line")).text = "The intro's next line";
 		},
 		["Secret Options"] = () => {
 			for (var i = 1; i <= 4; i++) {

@@ -30,7 +30,7 @@ public class ClosetTests : Play {
 		Run("scene Closet", "click clothes Casual");
 		Assert.Equal("starter", Get<SpriteRenderer>("Lily Outfit").sprite.name);
 		Run("click Twitter");
-		Assert.Contains(lines, l => l.StartsWith("OpenURL: https://twitter.com/intent/tweet?url=https%3A%2F%2Fplay.google.com%2Fstore%2Fapps%2Fdetails%3Fid%3Dcom.example.LilysDayOff"));
+		Assert.Contains(lines, l => l.StartsWith("OpenURL: https://twitter.com/intent/tweet?url=https%3A%2F%2Fexample.com%2Fshare"));
 		Assert.Equal(1, PlayerPrefs.GetInt("Shared"));
 		Run("click Facebook", "click clothes Casual");
 		Assert.Contains(lines, l => l.StartsWith("OpenURL: https://www.facebook.com/sharer/sharer.php?u="));

@@ -18,7 +18,7 @@ public class SceneTests : Play {
 		Run("scene test Scene");
 		Assert.Equal(0, Get<Transform>("Spot 1").position.x);
 		Run("wait 12");
-		Assert.Equal("Today is Lily's day off!", Get<TextMesh>("Text").text);
+		Assert.Equal("The intro's next line", Get<TextMesh>("Text").text);
 		Assert.Equal("lilyCrying", Get<SpriteRenderer>("Spot 1").sprite.name);
 		Assert.Contains("Destroy: screenFlash(Clone)", lines);
 		Assert.Equal(1, PlayerPrefs.GetInt("introDone"));

@@ -2,9 +2,11 @@ using UnityEngine;
 
 /// <summary>
 /// Receives "twitterCall" and "facebookCall" from Closet: opens the network's share page for the
-/// game's store page and sets "Shared", which unlocks the casual outfit.
+/// link set in the scene and sets "Shared", which unlocks the casual outfit.
 /// </summary>
 public class ShareButton : MonoBehaviour {
+	
+	public string link;
 	
 	public void twitterCall () {
 		share("https://twitter.com/intent/tweet?url=");
@@ -15,7 +17,7 @@ public class ShareButton : MonoBehaviour {
 	}
 	
 	void share (string page) {
-		Application.OpenURL(page + System.Uri.EscapeDataString("https://play.google.com/store/apps/details?id=com.example.LilysDayOff"));
+		Application.OpenURL(page + System.Uri.EscapeDataString(link));
 		PlayerPrefs.SetInt("Shared", 1);
 	}
 }
