@@ -9,6 +9,7 @@ using UnityEngine;
 
 public static class Player {
 	static int slot;
+	static bool loaded;
 
 	public static void Main() {
 		Start();
@@ -85,6 +86,7 @@ public static class Player {
 				Host.Report("Unknown command: " + line);
 				break;
 		}
+		if (loaded) Settle();
 	}
 
 	static void Click(Vector3 at) {
@@ -93,10 +95,14 @@ public static class Player {
 		Settle();
 	}
 
-	// Runs frames until no coroutine or delayed destroy waits any more, for ten seconds at most.
+	// Runs frames until no coroutine or delayed destroy waits any more and no scene that a script
+	// loaded is still to start, for ten seconds at most.
 	static void Settle() {
 		var end = Time.time + 10;
-		do Host.Frame(); while (Host.Busy && Time.time < end);
+		do {
+			loaded = false;
+			Host.Frame();
+		} while ((Host.Busy || loaded) && Time.time < end);
 	}
 
 	static GameObject Find(string name) {
@@ -121,6 +127,7 @@ public static class Player {
 	// A scene that the example knows replaces the old one; any other name was only reported.
 	static void Load(string scene) {
 		if (!Scenes.TryGetValue(scene, out var build)) return;
+		loaded = true;
 		Host.Clear();
 		slot = 0;
 		var camera = Make("Main Camera");

@@ -26,6 +26,12 @@ public class ClosetTests : Play {
 	}
 
 	[Fact]
+	public void TheSecretMenuHasStartedWhenTheClickReturns() {
+		Run("scene Closet", "click Lily");
+		Assert.Equal(60f, Get<ParticleSystem>("Burst 1").emissionRate);
+	}
+
+	[Fact]
 	public void SharingUnlocksTheCasualOutfit() {
 		Run("scene Closet", "click clothes Casual");
 		Assert.Equal("starter", Get<SpriteRenderer>("Lily Outfit").sprite.name);
