@@ -32,6 +32,16 @@ public class ClosetTests : Play {
 	}
 
 	[Fact]
+	public void TheMusicFadesOutWhenAsked() {
+		Run("scene Closet");
+		var music = Get<AudioSource>("Music");
+		Assert.Equal(1, music.volume);
+		music.SendMessage("musicFader");
+		Run("wait 2");
+		Assert.Equal(0, music.volume);
+	}
+
+	[Fact]
 	public void SharingUnlocksTheCasualOutfit() {
 		Run("scene Closet", "click clothes Casual");
 		Assert.Equal("starter", Get<SpriteRenderer>("Lily Outfit").sprite.name);

@@ -26,6 +26,20 @@ public class SceneTests : Play {
 	}
 
 	[Fact]
+	public void AMoveEndsAtItsTargetsHeightAndAHopComesBack() {
+		Run("scene test Scene", "wait 12");
+		var spot = GameObject.Find("Spot 1");
+		spot.SendMessage("moveBottom", 5);
+		Run("wait 3");
+		Assert.Equal(-8, spot.transform.position.y);
+		spot.SendMessage("jump");
+		Run("wait 0.2");
+		Assert.True(spot.transform.position.y > -8);
+		Run("wait 1");
+		Assert.Equal(-8, spot.transform.position.y, 3);
+	}
+
+	[Fact]
 	public void OnlyASeenIntroCanBeSkipped() {
 		Run("scene test Scene", "click lily intro bg");
 		Assert.NotNull(GameObject.Find("Intro"));
