@@ -79,7 +79,7 @@ public class ClosetTests : Play {
 		Run("scene Closet", "click ending13");
 		Assert.DoesNotContain("Instantiate: transfer(Clone)", lines);
 		PlayerPrefs.SetInt("Ending13", 1);
-		Run("click ending13");
+		Run("press ending13", "release ending13", "press Back", "wait 2");
 		Assert.Contains("LoadLevel: Scene4 - Lovers Ending", lines);
 	}
 

@@ -785,10 +785,11 @@ public class Closet
         /// </summary>
         public virtual IEnumerator transport()
         {
+                string ending = onClick;
                 Instantiate(TitleMenu.transfer, new Vector3((0), (0), (0)), Quaternion.identity);
                 yield return new WaitForSeconds((1.5f));
-                // The ending is chosen from onClick after the wait, not before. A name not in the
-                // chain loads nothing, and the transition object stays on screen.
+                // The ending is the one tapped before the wait; a press during it changes nothing.
+                onClick = ending;
                 if (onClick == ("ending1"))
                         Application.LoadLevel("Scene - Idol Ending");
                 else if (onClick == ("ending2"))

@@ -190,6 +190,8 @@ public class creditsscene : MonoBehaviour {
 			inCheck = 1;
 			if(hit2d.transform != null) {
 				onClick = hit2d.transform.name;
+			} else {
+				onClick = "";
 			}
 		}
 		// Escape leaves for the title screen from any state, with the same fade as the Back
@@ -570,12 +572,13 @@ public class creditsscene : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Reads onClick after the wait, so a press on another object during the 1.5 s changes which
-	/// ending loads. If nothing matches, no scene loads.
+	/// Loads the ending tapped before the wait, whatever is pressed during the 1.5 s.
 	/// </summary>
 	public IEnumerator transport () {
+		string ending = onClick;
 		Instantiate(TitleMenu.transfer, new Vector3(0, 0, 0), Quaternion.identity);
 		yield return new WaitForSeconds(1.5f);
+		onClick = ending;
 		// These scene names must match the names of the scenes in the build settings.
 		if(onClick == "ending1") Application.LoadLevel("Scene - Idol Ending");
 		else if(onClick == "ending2") Application.LoadLevel("Scene - Normal Guy Ending");
