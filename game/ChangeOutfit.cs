@@ -1,8 +1,5 @@
 using System;
 using UnityEngine;
-using System.Runtime.CompilerServices;
-using Boo.Lang;
-using UnityScript.Lang;
 
 [Serializable]
 public class ChangeOutfit : MonoBehaviour

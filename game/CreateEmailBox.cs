@@ -1,6 +1,4 @@
 using UnityEngine;
-using System.Net.Mime;
-using Boo.Lang.Runtime;
 [System.Serializable]
 /// <summary>
 /// Class to display the email input box
@@ -58,7 +56,7 @@ public partial class CreateEmailBox : MonoBehaviour{
 		}
 		// Once a native keyboard exists, its text overwrites whatever the hidden field produced
 		// this frame.
-		if (!(RuntimeServices.EqualityOperator(keyboard, null))){//mobile native keyboard is used
+		if (keyboard != null){//mobile native keyboard is used
 			body=keyboard.text;//assign mobile keyboard text to the email body
 			keyboardDone=true;//email body was assigned
 		}
