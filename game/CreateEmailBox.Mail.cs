@@ -5,7 +5,7 @@ using UnityEngine;
 /// and hands the feedback to the device's mail app.
 /// </summary>
 public partial class CreateEmailBox{
-	public/*public*/ string address;//where the feedback is sent
+	public string address;//where the feedback is sent
 	//show the text in the input box
 	public virtual void  AnimateText (string text){
 		tm.text=text;

@@ -9,21 +9,21 @@ public partial class CreateEmailBox : MonoBehaviour{
 	/// writes the same text.
 	/// </summary>
 	[System.NonSerialized]
-	public/*public*/ static string body;//body of the email
-	public/*public*/ global::System.String fake;
+	public static string body;//body of the email
+	public string fake;
 	[System.NonSerialized]
-	public/*public*/ static TouchScreenKeyboard keyboard;//mobile keyboard
-	public/*public*/ bool keyboardDone;
-	public/*public*/ int activateEnter;
+	public static TouchScreenKeyboard keyboard;//mobile keyboard
+	public bool keyboardDone;
+	public int activateEnter;
 	public CreateEmailBox():base(){
 		// Starts at -20 so the enter check in OnGUI (activateEnter + 10 == MemEnter) holds only
 		// once MemEnter is -10, not for the default PlayerPrefs value of 0.
 		this.activateEnter = -20;
 	}
-	public/*public*/ TextMesh tm;
-	public/*public*/ GameObject bodyText;
+	public TextMesh tm;
+	public GameObject bodyText;
 	[System.NonSerialized]
-	public/*public*/ static string whichBox;//determines which type of feedback from user
+	public static string whichBox;//determines which type of feedback from user
 	public virtual void  Start (){
 		// The suffix after the dash is 2 for a full game and 1 otherwise; FeedbackClick uses the
 		// same scheme when a type is picked.

@@ -10,21 +10,21 @@ public class FeedbackClick : MonoBehaviour{
 	//input for feedback options for clicking and touching
 	public FeedbackClick():base(){
 	}
-	public/*public*/ Ray ray;
+	public Ray ray;
 	[System.NonSerialized]
-	public/*public*/ static RaycastHit2D hit2d;
-	public/*public*/ AudioClip clickSound;
-	public/*public*/ global::System.String onClick;
-	public/*public*/ GameObject box1;
-	public/*public*/ GameObject box2;
-	public/*public*/ GameObject box3;
-	public/*public*/ Sprite box11;
-	public/*public*/ Sprite box22;//sprites for checkbox and uncheckbox
-	public/*public*/ SpriteRenderer spot1tex;
-	public/*public*/ SpriteRenderer spot2tex;
-	public/*public*/ SpriteRenderer spot3tex;
-	public/*public*/ GameObject rateMe;//if rate me after send is available
-	public/*public*/ int yesNo;
+	public static RaycastHit2D hit2d;
+	public AudioClip clickSound;
+	public string onClick;
+	public GameObject box1;
+	public GameObject box2;
+	public GameObject box3;
+	public Sprite box11;
+	public Sprite box22;//sprites for checkbox and uncheckbox
+	public SpriteRenderer spot1tex;
+	public SpriteRenderer spot2tex;
+	public SpriteRenderer spot3tex;
+	public GameObject rateMe;//if rate me after send is available
+	public int yesNo;
 	public virtual void  Start (){
 		this.spot1tex=(this.box1.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer);//renderer of the positive checkbox
 		this.spot2tex=(this.box2.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer);//renderer of the suggestion checkbox
@@ -58,10 +58,10 @@ public class FeedbackClick : MonoBehaviour{
 				this.spot2tex.sprite=this.box22;//change suggestion to uncheck
 				this.spot3tex.sprite=this.box22;//change other to uncheck
 				if (PlayerPrefs.GetInt("UnlockFullGame")==1) {
-					global::CreateEmailBox.whichBox="Type: 1 - 2";
+					CreateEmailBox.whichBox="Type: 1 - 2";
 				}//if full game change type 1 to 2 else type 1 to 1
 				else{
-					global::CreateEmailBox.whichBox="Type: 1 - 1";
+					CreateEmailBox.whichBox="Type: 1 - 1";
 				}
 				this.audio.PlayOneShot(this.clickSound);
 			}
@@ -70,10 +70,10 @@ public class FeedbackClick : MonoBehaviour{
 				this.spot2tex.sprite=this.box11;
 				this.spot3tex.sprite=this.box22;
 				if (PlayerPrefs.GetInt("UnlockFullGame")==1) {
-					global::CreateEmailBox.whichBox="Type: 2 - 2";
+					CreateEmailBox.whichBox="Type: 2 - 2";
 				}//if full game change type 2 to 2 else 2 to 1
 				else{
-					global::CreateEmailBox.whichBox="Type: 2 - 1";
+					CreateEmailBox.whichBox="Type: 2 - 1";
 				}
 				this.audio.PlayOneShot(this.clickSound);
 			}
@@ -82,10 +82,10 @@ public class FeedbackClick : MonoBehaviour{
 				this.spot2tex.sprite=this.box22;
 				this.spot3tex.sprite=this.box11;
 				if (PlayerPrefs.GetInt("UnlockFullGame")==1) {
-					global::CreateEmailBox.whichBox="Type: 3 - 2";
+					CreateEmailBox.whichBox="Type: 3 - 2";
 				}//if full game change 3 to 2 else 3 to 1
 				else{
-					global::CreateEmailBox.whichBox="Type: 3 - 1";
+					CreateEmailBox.whichBox="Type: 3 - 1";
 				}
 				this.audio.PlayOneShot(this.clickSound);
 			}
@@ -126,7 +126,7 @@ public class FeedbackClick : MonoBehaviour{
 		newVar4.y = newVar3;
 		this.transform.parent.transform.position=newVar4;
 		// Only positive feedback, full game or not, opens the rating prompt.
-		if (global::CreateEmailBox.whichBox=="Type: 1 - 1" || global::CreateEmailBox.whichBox=="Type: 1 - 2"){//return rate me
+		if (CreateEmailBox.whichBox=="Type: 1 - 1" || CreateEmailBox.whichBox=="Type: 1 - 2"){//return rate me
 			UnityEngine.Object.Instantiate(this.rateMe, new Vector3(0, 0, 0), Quaternion.identity);
 		}
 		yield return new WaitForSeconds(1);
