@@ -39,7 +39,6 @@ public partial class CreateEmailBox : MonoBehaviour{
 	}
 	//display either the mobile native keyboard or keyboard emulation
 	public virtual void  OnGUI (){
-		var newObject = true;
 		int newEnter = PlayerPrefs.GetInt("MemEnter");
 		int enterNum = PlayerPrefs.GetInt("EnterNumber");
 		// All three conditions must hold; afterwards activateEnter takes EnterNumber, so the next
@@ -62,7 +61,7 @@ public partial class CreateEmailBox : MonoBehaviour{
 		}
 		// Text is pushed to the display only after the native keyboard closes, then the keyboard
 		// is cleared so later frames fall back to the hidden field.
-		if (keyboardDone==newObject && !TouchScreenKeyboard.visible){//if not pressed enter key
+		if (keyboardDone && !TouchScreenKeyboard.visible){//if not pressed enter key
 			AnimateText(body);//display the new text
 			keyboardDone=false;//reset email text to false
 			keyboard=null;//reset keyboard

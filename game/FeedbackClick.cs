@@ -35,25 +35,18 @@ public class FeedbackClick : MonoBehaviour{
 		this.ray=Camera.main.ScreenPointToRay(Input.mousePosition);//create ray at mouse position
 		// A zero direction makes the raycast a point test, so only the collider under the pointer
 		// counts.
-		var pos1 = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-		var v2 = new Vector2(pos1.x, pos1.y);
-		var v3 = Vector2.zero;
-		var newVar = Physics2D.Raycast(v2, v3);
-		FeedbackClick.hit2d=newVar;//projection using the 2D raycast
+		hit2d=Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);//projection using the 2D raycast
 		// hit2d.transform is null when nothing is under the pointer; an empty name marks a press over
 		// nothing.
 		if (Input.GetMouseButtonDown(0)){//Get the name of the object being clicked
-			var transform = FeedbackClick.hit2d.transform;
-			var naming = transform != null ? transform.name : "";
-			this.onClick=naming;
+			this.onClick=hit2d.transform != null ? hit2d.transform.name : "";
 		}
 		// An action fires only when press and release land on the same object, so dragging off a
 		// button cancels it.
-		if (Input.GetMouseButtonUp(0) && FeedbackClick.hit2d.transform != null){
-			var newUp = FeedbackClick.hit2d.transform;
+		if (Input.GetMouseButtonUp(0) && hit2d.transform != null){
 			// The first number of whichBox is 1 positive, 2 suggestion, 3 other; destroy2 tests it
 			// to decide on the rating prompt.
-			if (newUp.name==this.onClick && newUp.name=="Positive"){//if positive checkbox is pressed
+			if (hit2d.transform.name==this.onClick && hit2d.transform.name=="Positive"){//if positive checkbox is pressed
 				this.spot1tex.sprite=this.box11;//change positive to check
 				this.spot2tex.sprite=this.box22;//change suggestion to uncheck
 				this.spot3tex.sprite=this.box22;//change other to uncheck
@@ -111,20 +104,18 @@ public class FeedbackClick : MonoBehaviour{
 	}
 	public virtual IEnumerator  destroy (){
 		//Destroy
-		var newVar = this.transform.parent.transform.position.y-1000;
-		var newVar2 = this.transform.parent.transform.position;
-		newVar2.y = newVar;
-		this.transform.parent.transform.position=newVar2;
+		var position = this.transform.parent.position;
+		position.y -= 1000;
+		this.transform.parent.position=position;
 		yield return new WaitForSeconds(1);
 		UnityEngine.Object.Destroy(this.transform.parent.gameObject);//distroy the menu
 	}
 	public virtual IEnumerator  destroy2 (){
 		//Destory when email is sent. ask rate me option
 		yield return new WaitForSeconds(0.75f);
-		var newVar3 = this.transform.parent.transform.position.y-1000;
-		var newVar4 = this.transform.parent.transform.position;
-		newVar4.y = newVar3;
-		this.transform.parent.transform.position=newVar4;
+		var position = this.transform.parent.position;
+		position.y -= 1000;
+		this.transform.parent.position=position;
 		// Only positive feedback, full game or not, opens the rating prompt.
 		if (CreateEmailBox.whichBox=="Type: 1 - 1" || CreateEmailBox.whichBox=="Type: 1 - 2"){//return rate me
 			UnityEngine.Object.Instantiate(this.rateMe, new Vector3(0, 0, 0), Quaternion.identity);

@@ -29,7 +29,6 @@ public class MovementScript : MonoBehaviour
 	
 	public virtual void  Update()
 	{
-		bool invFlag = true;
 		// Once the panel falls to -5.76 the timed finish runs once; done blocks restarts from
 		// later frames.
 		if (this.transform.position.y <= -5.76f) {
@@ -55,7 +54,7 @@ public class MovementScript : MonoBehaviour
 		// Skip needs the press and release on the same object, the intro seen before, and ready,
 		// which is set only after the opening slide and cleared when the timed finish begins.
 		if (Input.GetMouseButtonUp(0) && TestScript.hit2d.transform != null && TestScript.hit2d.transform.name=="lily intro bg")
-		if(PlayerPrefs.GetInt("introDone")==1 && ready ==invFlag && onClick == TestScript.hit2d.transform.name)
+		if(PlayerPrefs.GetInt("introDone")==1 && ready && onClick == TestScript.hit2d.transform.name)
 		moveOn2();
 	}
 	

@@ -414,7 +414,6 @@ public class creditsscene : MonoBehaviour {
 	/// call that does not advance a sequence sets stopper, which resets counter2.
 	/// </summary>
 	public void pie () {
-		bool a = true;
 		// Stays true unless one of the sequence steps below matches.
 		stopper = true;
 		if(whichSong == "1") {
@@ -542,7 +541,7 @@ public class creditsscene : MonoBehaviour {
 		}
 		// Any song that advances neither counter resets counter2, including a repeat or a random
 		// pick. counter3 is left as it is.
-		if(stopper == a) {
+		if(stopper) {
 			counter2 = 0;
 		}
 		// Reaching 4 saves both keys. Any later song that does not advance resets counter2 to 0.
