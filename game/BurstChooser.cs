@@ -100,33 +100,29 @@ public class BurstChooser : MonoBehaviour
 			// y and z are kept.
 			if (PlayerPrefs.GetInt("chooser1") == 0 || PlayerPrefs.GetInt("chooser1") == 1)
 			{
-				float num = -5.47f;
 				// Vector3 is a struct, so the position is copied, its x changed, then written
 				// back; assigning transform.position.x directly would not compile.
 				Vector3 position = transform.position;
-				float result = (position.x = num);
-				Vector3 vector = (transform.position = position);
+				position.x = -5.47f;
+				transform.position = position;
 			}
 			else if (PlayerPrefs.GetInt("chooser1") == 2)
 			{
-				float num2 = -1.97f;
-				Vector3 position2 = transform.position;
-				float result2 = (position2.x = num2);
-				Vector3 vector2 = (transform.position = position2);
+				Vector3 position = transform.position;
+				position.x = -1.97f;
+				transform.position = position;
 			}
 			else if (PlayerPrefs.GetInt("chooser1") == 3)
 			{
-				float num3 = 1.35f;
-				Vector3 position3 = transform.position;
-				float result3 = (position3.x = num3);
-				Vector3 vector3 = (transform.position = position3);
+				Vector3 position = transform.position;
+				position.x = 1.35f;
+				transform.position = position;
 			}
 			else if (PlayerPrefs.GetInt("chooser1") == 4)
 			{
-				float num4 = 4.93f;
-				Vector3 position4 = transform.position;
-				float result4 = (position4.x = num4);
-				Vector3 vector4 = (transform.position = position4);
+				Vector3 position = transform.position;
+				position.x = 4.93f;
+				transform.position = position;
 			}
 		}
 		if (whichOne == 4)
@@ -135,31 +131,27 @@ public class BurstChooser : MonoBehaviour
 			// follows "chooser2".
 			if (PlayerPrefs.GetInt("chooser2") == 0 || PlayerPrefs.GetInt("chooser2") == 1)
 			{
-				float num5 = -5.47f;
-				Vector3 position5 = transform.position;
-				float result5 = (position5.x = num5);
-				Vector3 vector5 = (transform.position = position5);
+				Vector3 position = transform.position;
+				position.x = -5.47f;
+				transform.position = position;
 			}
 			else if (PlayerPrefs.GetInt("chooser2") == 2)
 			{
-				float num6 = -1.97f;
-				Vector3 position6 = transform.position;
-				float result6 = (position6.x = num6);
-				Vector3 vector6 = (transform.position = position6);
+				Vector3 position = transform.position;
+				position.x = -1.97f;
+				transform.position = position;
 			}
 			else if (PlayerPrefs.GetInt("chooser2") == 3)
 			{
-				float num7 = 1.35f;
-				Vector3 position7 = transform.position;
-				float result7 = (position7.x = num7);
-				Vector3 vector7 = (transform.position = position7);
+				Vector3 position = transform.position;
+				position.x = 1.35f;
+				transform.position = position;
 			}
 			else if (PlayerPrefs.GetInt("chooser2") == 4)
 			{
-				float num8 = 4.93f;
-				Vector3 position8 = transform.position;
-				float result8 = (position8.x = num8);
-				Vector3 vector8 = (transform.position = position8);
+				Vector3 position = transform.position;
+				position.x = 4.93f;
+				transform.position = position;
 			}
 		}
 	}
