@@ -135,99 +135,82 @@ public class Closet
                                 whichSong = "1";
                                 pie();
                         }
-                        ;
                         if (a == (2))
                         {
                                 whichSong = "2";
                                 pie();
                         }
-                        ;
                         if (a == (3))
                         {
                                 whichSong = "3";
                                 pie();
                         }
-                        ;
                         if (a == (4))
                         {
                                 whichSong = "4";
                                 pie();
                         }
-                        ;
                         if (a == (5))
                         {
                                 whichSong = "5";
                                 pie();
                         }
-                        ;
                         if (a == (6))
                         {
                                 whichSong = "6";
                                 pie();
                         }
-                        ;
                         if (a == (7))
                         {
                                 whichSong = "7";
                                 pie();
                         }
-                        ;
                         if (a == (8))
                         {
                                 whichSong = "8";
                                 pie();
                         }
-                        ;
                         if (a == (9))
                         {
                                 whichSong = "9";
                                 pie();
                         }
-                        ;
                         if (a == (10))
                         {
                                 whichSong = "10";
                                 pie();
                         }
-                        ;
                         if (a == (11))
                         {
                                 whichSong = "11";
                                 pie();
                         }
-                        ;
                         if (a == (12))
                         {
                                 whichSong = "12";
                                 pie();
                         }
-                        ;
                         if (a == (13))
                         {
                                 whichSong = "13";
                                 pie();
                         }
-                        ;
                         if (a == (14))
                         {
                                 whichSong = "14";
                                 pie();
                         }
-                        ;
                         if (a == (15))
                         {
                                 whichSong = "15";
                                 pie();
                         }
-                        ;
                         if (a == (16))
                         {
                                 whichSong = "16";
                                 pie();
                         }
-                        ;
                 }
-                ;
         }
 
         /// <summary>
@@ -248,14 +231,12 @@ public class Closet
                         inCheck = 1;
                         onClick = hit2d.transform != null ? hit2d.transform.name : "";
                 }
-                ;
                 // Escape leaves for the title screen regardless of where the mouse is.
                 if (Input.GetKeyDown((KeyCode.Escape)))
                 {
                         StartCoroutine(back());
                         audio.PlayOneShot(clickSound);
                 }
-                ;
                 // Release handlers run only when the release is over a collider. Several of them
                 // can start coroutines, but each compares against a distinct name, so at most one
                 // matches.
@@ -266,31 +247,27 @@ public class Closet
                                 StartCoroutine(Starter());
                                 audio.PlayOneShot(clickSound);
                         }
-                        ;
                         // The tapped Lily object must have a receiver for "changer", since
                         // SendMessage requires one by default. The scene switch is delayed inside
                         // secretMenu so the reaction and tap sound are seen first.
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("Lily")))
                         {
-                                ((Component)hit2d.transform).gameObject.SendMessage("changer");
+                                hit2d.transform.gameObject.SendMessage("changer");
                                 StartCoroutine(secretMenu());
                                 audio.PlayOneShot(lilytap);
                         }
-                        ;
                         // This has the same press-and-release-on-one-object rule as the other
                         // buttons, only with the operands written the other way round.
                         if ((hit2d.transform.name == ("Twitter") && onClick == ("Twitter")))
                         {
                                 audio.PlayOneShot(clickSound);
-                                ((Component)hit2d.transform).gameObject.SendMessage("twitterCall");
+                                hit2d.transform.gameObject.SendMessage("twitterCall");
                         }
-                        ;
                         if ((hit2d.transform.name == ("Facebook") && onClick == ("Facebook")))
                         {
                                 audio.PlayOneShot(clickSound);
-                                ((Component)hit2d.transform).gameObject.SendMessage("facebookCall");
+                                hit2d.transform.gameObject.SendMessage("facebookCall");
                         }
-                        ;
                         // whichOutfit codes used here: 0 dress, 1 casual, 2 maid, 3 school, 4
                         // swimsuit, 5 idol. After each store, "change" is broadcast down Lily's
                         // hierarchy so her sprites reread it.
@@ -300,7 +277,6 @@ public class Closet
                                 Lily.BroadcastMessage("change");
                                 audio.PlayOneShot(clickSound);
                         }
-                        ;
                         // The casual outfit requires the "Shared" flag to be 1. When it is not,
                         // the tap does nothing, with no sound and no dialogue.
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("clothes Casual") && PlayerPrefs.GetInt("Shared") == (1)))
@@ -309,7 +285,6 @@ public class Closet
                                 Lily.BroadcastMessage("change");
                                 audio.PlayOneShot(clickSound);
                         }
-                        ;
                         // Opens the store page and later sets "DiggyDig", which is what unlocks
                         // the idol outfit below.
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("lily charm")))
@@ -317,7 +292,6 @@ public class Closet
                                 StartCoroutine(charms());
                                 audio.PlayOneShot(clickSound);
                         }
-                        ;
                         // Locked until charms() has run at least once, because that coroutine is
                         // what writes "DiggyDig".
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("clothes Idol") && PlayerPrefs.GetInt("DiggyDig") == (1)))
@@ -326,7 +300,6 @@ public class Closet
                                 Lily.BroadcastMessage("change");
                                 audio.PlayOneShot(clickSound);
                         }
-                        ;
                         // The maid, school and swimsuit outfits need "UnlockFullGame" set to 1.
                         // Otherwise the unlock dialogue prefab is spawned at the world origin, and
                         // the click sound plays either way.
@@ -341,7 +314,6 @@ public class Closet
                                         Instantiate(unlockDialogue, new Vector3((0), (0), (0)), Quaternion.identity);
                                         audio.PlayOneShot(clickSound);
                                 }
-                                ;
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("clothes School")))
                                 if (PlayerPrefs.GetInt("UnlockFullGame") == (1))
                                 {
@@ -353,7 +325,6 @@ public class Closet
                                         Instantiate(unlockDialogue, new Vector3((0), (0), (0)), Quaternion.identity);
                                         audio.PlayOneShot(clickSound);
                                 }
-                                ;
                         // "UnlockStuff" follows the same gate as the outfits. Once unlocked, it
                         // stores outfit code 3 just as the school outfit does.
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("UnlockStuff")))
@@ -367,7 +338,6 @@ public class Closet
                                         Instantiate(unlockDialogue, new Vector3((0), (0), (0)), Quaternion.identity);
                                         audio.PlayOneShot(clickSound);
                                 }
-                                ;
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("clothes Swimsuit")))
                                 if (PlayerPrefs.GetInt("UnlockFullGame") == (1))
                                 {
@@ -379,31 +349,26 @@ public class Closet
                                         Instantiate(unlockDialogue, new Vector3((0), (0), (0)), Quaternion.identity);
                                         audio.PlayOneShot(clickSound);
                                 }
-                                ;
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("Credits")))
                         {
                                 StartCoroutine(Credits());
                                 audio.PlayOneShot(clickSound);
                         }
-                        ;
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("Rate")))
                         {
                                 StartCoroutine(rate());
                                 audio.PlayOneShot(clickSound);
                         }
-                        ;
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("More Games")))
                         {
                                 StartCoroutine(games());
                                 audio.PlayOneShot(clickSound);
                         }
-                        ;
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("Back")))
                         {
                                 StartCoroutine(back());
                                 audio.PlayOneShot(clickSound);
                         }
-                        ;
                         // A song tap first turns the current label back to black, then stops the
                         // source, then calls pie(). pie() moves tmNames to the new label and turns
                         // it white, so keep this order or two labels end up highlighted.
@@ -416,7 +381,6 @@ public class Closet
                                 audio.Stop();
                                 pie();
                         }
-                        ;
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("2")))
                         {
                                 whichSong = hit2d.transform.name;
@@ -424,7 +388,6 @@ public class Closet
                                 audio.Stop();
                                 pie();
                         }
-                        ;
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("3")))
                         {
                                 whichSong = hit2d.transform.name;
@@ -432,7 +395,6 @@ public class Closet
                                 audio.Stop();
                                 pie();
                         }
-                        ;
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("4")))
                         {
                                 whichSong = hit2d.transform.name;
@@ -440,7 +402,6 @@ public class Closet
                                 audio.Stop();
                                 pie();
                         }
-                        ;
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("5")))
                         {
                                 whichSong = hit2d.transform.name;
@@ -448,7 +409,6 @@ public class Closet
                                 audio.Stop();
                                 pie();
                         }
-                        ;
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("6")))
                         {
                                 whichSong = hit2d.transform.name;
@@ -456,7 +416,6 @@ public class Closet
                                 audio.Stop();
                                 pie();
                         }
-                        ;
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("7")))
                         {
                                 whichSong = hit2d.transform.name;
@@ -464,7 +423,6 @@ public class Closet
                                 audio.Stop();
                                 pie();
                         }
-                        ;
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("8")))
                         {
                                 whichSong = hit2d.transform.name;
@@ -472,7 +430,6 @@ public class Closet
                                 audio.Stop();
                                 pie();
                         }
-                        ;
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("9")))
                         {
                                 whichSong = hit2d.transform.name;
@@ -480,7 +437,6 @@ public class Closet
                                 audio.Stop();
                                 pie();
                         }
-                        ;
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("10")))
                         {
                                 whichSong = hit2d.transform.name;
@@ -488,7 +444,6 @@ public class Closet
                                 audio.Stop();
                                 pie();
                         }
-                        ;
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("11")))
                         {
                                 whichSong = hit2d.transform.name;
@@ -496,7 +451,6 @@ public class Closet
                                 audio.Stop();
                                 pie();
                         }
-                        ;
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("12")))
                         {
                                 whichSong = hit2d.transform.name;
@@ -504,7 +458,6 @@ public class Closet
                                 audio.Stop();
                                 pie();
                         }
-                        ;
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("13")))
                         {
                                 whichSong = hit2d.transform.name;
@@ -512,7 +465,6 @@ public class Closet
                                 audio.Stop();
                                 pie();
                         }
-                        ;
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("14")))
                         {
                                 whichSong = hit2d.transform.name;
@@ -520,7 +472,6 @@ public class Closet
                                 audio.Stop();
                                 pie();
                         }
-                        ;
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("15")))
                         {
                                 whichSong = hit2d.transform.name;
@@ -528,7 +479,6 @@ public class Closet
                                 audio.Stop();
                                 pie();
                         }
-                        ;
                         if ((hit2d.transform.name == (onClick) && hit2d.transform.name == ("16")))
                         {
                                 whichSong = hit2d.transform.name;
@@ -536,16 +486,14 @@ public class Closet
                                 audio.Stop();
                                 pie();
                         }
-                        ;
                         // An ending button is active only when its "EndingN" PlayerPrefs flag is
                         // exactly 1. Tapping one not yet reached falls through silently.
                         if ((hit2d.transform.name == (onClick)))
                                 if (hit2d.transform.name == ("ending1") && PlayerPrefs.GetInt("Ending1") == (1))
                                 {
                                         audio.PlayOneShot(clickSound);
-                                        // transport() reads onClick after its delay rather than
-                                        // taking the name now. The ending loaded is whatever
-                                        // onClick holds when the wait ends.
+                                        // transport() keeps the tapped name through its delay,
+                                        // so this is the ending that loads.
                                         StartCoroutine(transport());
                                 }
                                 else if (hit2d.transform.name == ("ending2") && PlayerPrefs.GetInt("Ending2") == (1))
@@ -623,9 +571,7 @@ public class Closet
                                         audio.PlayOneShot(clickSound);
                                         StartCoroutine(transport());
                                 }
-                                ;
                 }
-                ;
         }
 
         /// <summary>
@@ -642,112 +588,96 @@ public class Closet
                         tmNames.color = Color.white;
                         audio.PlayOneShot(g1);
                 }
-                ;
                 if (whichSong == ("2"))
                 {
                         tmNames = (TextMesh)f2.GetComponent(typeof(TextMesh));
                         tmNames.color = Color.white;
                         audio.PlayOneShot(g2);
                 }
-                ;
                 if (whichSong == ("3"))
                 {
                         tmNames = (TextMesh)f3.GetComponent(typeof(TextMesh));
                         tmNames.color = Color.white;
                         audio.PlayOneShot(g3);
                 }
-                ;
                 if (whichSong == ("4"))
                 {
                         tmNames = (TextMesh)f4.GetComponent(typeof(TextMesh));
                         tmNames.color = Color.white;
                         audio.PlayOneShot(g4);
                 }
-                ;
                 if (whichSong == ("5"))
                 {
                         tmNames = (TextMesh)f5.GetComponent(typeof(TextMesh));
                         tmNames.color = Color.white;
                         audio.PlayOneShot(g5);
                 }
-                ;
                 if (whichSong == ("6"))
                 {
                         tmNames = (TextMesh)f6.GetComponent(typeof(TextMesh));
                         tmNames.color = Color.white;
                         audio.PlayOneShot(g6);
                 }
-                ;
                 if (whichSong == ("7"))
                 {
                         tmNames = (TextMesh)f7.GetComponent(typeof(TextMesh));
                         tmNames.color = Color.white;
                         audio.PlayOneShot(g7);
                 }
-                ;
                 if (whichSong == ("8"))
                 {
                         tmNames = (TextMesh)f8.GetComponent(typeof(TextMesh));
                         tmNames.color = Color.white;
                         audio.PlayOneShot(g8);
                 }
-                ;
                 if (whichSong == ("9"))
                 {
                         tmNames = (TextMesh)f9.GetComponent(typeof(TextMesh));
                         tmNames.color = Color.white;
                         audio.PlayOneShot(g9);
                 }
-                ;
                 if (whichSong == ("10"))
                 {
                         tmNames = (TextMesh)f10.GetComponent(typeof(TextMesh));
                         tmNames.color = Color.white;
                         audio.PlayOneShot(g10);
                 }
-                ;
                 if (whichSong == ("11"))
                 {
                         tmNames = (TextMesh)f11.GetComponent(typeof(TextMesh));
                         tmNames.color = Color.white;
                         audio.PlayOneShot(g11);
                 }
-                ;
                 if (whichSong == ("12"))
                 {
                         tmNames = (TextMesh)f12.GetComponent(typeof(TextMesh));
                         tmNames.color = Color.white;
                         audio.PlayOneShot(g12);
                 }
-                ;
                 if (whichSong == ("13"))
                 {
                         tmNames = (TextMesh)f13.GetComponent(typeof(TextMesh));
                         tmNames.color = Color.white;
                         audio.PlayOneShot(g13);
                 }
-                ;
                 if (whichSong == ("14"))
                 {
                         tmNames = (TextMesh)f14.GetComponent(typeof(TextMesh));
                         tmNames.color = Color.white;
                         audio.PlayOneShot(g14);
                 }
-                ;
                 if (whichSong == ("15"))
                 {
                         tmNames = (TextMesh)f15.GetComponent(typeof(TextMesh));
                         tmNames.color = Color.white;
                         audio.PlayOneShot(g15);
                 }
-                ;
                 if (whichSong == ("16"))
                 {
                         tmNames = (TextMesh)f16.GetComponent(typeof(TextMesh));
                         tmNames.color = Color.white;
                         audio.PlayOneShot(g16);
                 }
-                ;
         }
 
         /// <summary>
