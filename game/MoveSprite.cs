@@ -43,51 +43,51 @@ public class MoveSprite : MonoBehaviour
 	/// <summary>
 	/// The int speed is in units per second; movement 1 selects the x-settle check in Update.
 	/// </summary>
-	public virtual void  moveOffLeft(int x)
+	public virtual void  moveOffLeft(int speed)
 	{
-		speed = x;
+		this.speed = speed;
 		target = leftOff;
 		movement = 1;
 	}
 
-	public virtual void  moveOffRight(int x)
+	public virtual void  moveOffRight(int speed)
 	{
-		speed = x;
+		this.speed = speed;
 		target = rightOff;
 		movement = 1;
 	}
 
-	public virtual void  moveRight(int x)
+	public virtual void  moveRight(int speed)
 	{
-		speed = x;
+		this.speed = speed;
 		target = right;
 		movement = 1;
 	}
 
-	public virtual void  moveLeft(int x)
+	public virtual void  moveLeft(int speed)
 	{
-		speed = x;
+		this.speed = speed;
 		target = left;
 		movement = 1;
 	}
 
-	public virtual void  moveCenter(int x)
+	public virtual void  moveCenter(int speed)
 	{
-		speed = x;
+		this.speed = speed;
 		target = center;
 		movement = 1;
 	}
 	
-	public virtual void  moveBottom(int x)
+	public virtual void  moveBottom(int speed)
 	{
-		speed = x;
+		this.speed = speed;
 		target = bottom;
 		movement = 2;
 	}
 	
-	public virtual void  moveCenter2(int x)
+	public virtual void  moveCenter2(int speed)
 	{
-		speed = x;
+		this.speed = speed;
 		target = center;
 		movement = 2;
 	}
