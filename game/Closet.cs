@@ -125,87 +125,87 @@ public class Closet
                 PlayerPrefs.SetInt("whichOne", (1));
                 if (endings == (0))
                 {
-                        // The integer overload excludes the upper bound, so a is always 1 to 16
+                        // The integer overload excludes the upper bound, so rand is always 1 to 16
                         // and exactly one branch below runs.
-                        int a = Random.Range(1, (17));
-                        if (a == (1))
+                        int rand = Random.Range(1, (17));
+                        if (rand == (1))
                         {
                                 // No audio.Stop or label reset is needed here, since nothing is
                                 // playing yet and no label has been highlighted.
                                 whichSong = "1";
                                 pie();
                         }
-                        if (a == (2))
+                        if (rand == (2))
                         {
                                 whichSong = "2";
                                 pie();
                         }
-                        if (a == (3))
+                        if (rand == (3))
                         {
                                 whichSong = "3";
                                 pie();
                         }
-                        if (a == (4))
+                        if (rand == (4))
                         {
                                 whichSong = "4";
                                 pie();
                         }
-                        if (a == (5))
+                        if (rand == (5))
                         {
                                 whichSong = "5";
                                 pie();
                         }
-                        if (a == (6))
+                        if (rand == (6))
                         {
                                 whichSong = "6";
                                 pie();
                         }
-                        if (a == (7))
+                        if (rand == (7))
                         {
                                 whichSong = "7";
                                 pie();
                         }
-                        if (a == (8))
+                        if (rand == (8))
                         {
                                 whichSong = "8";
                                 pie();
                         }
-                        if (a == (9))
+                        if (rand == (9))
                         {
                                 whichSong = "9";
                                 pie();
                         }
-                        if (a == (10))
+                        if (rand == (10))
                         {
                                 whichSong = "10";
                                 pie();
                         }
-                        if (a == (11))
+                        if (rand == (11))
                         {
                                 whichSong = "11";
                                 pie();
                         }
-                        if (a == (12))
+                        if (rand == (12))
                         {
                                 whichSong = "12";
                                 pie();
                         }
-                        if (a == (13))
+                        if (rand == (13))
                         {
                                 whichSong = "13";
                                 pie();
                         }
-                        if (a == (14))
+                        if (rand == (14))
                         {
                                 whichSong = "14";
                                 pie();
                         }
-                        if (a == (15))
+                        if (rand == (15))
                         {
                                 whichSong = "15";
                                 pie();
                         }
-                        if (a == (16))
+                        if (rand == (16))
                         {
                                 whichSong = "16";
                                 pie();
