@@ -84,16 +84,16 @@ public class FeedbackClick : MonoBehaviour{
 			}
 			if (hit2d.transform.name==this.onClick && hit2d.transform.name=="Feedback Send"){//send email
 				// SendMessage reaches SendEmail2 on any component of this object.
-				this.SendMessage(methodName:"SendEmail2");//call the send email function
+				this.SendMessage("SendEmail2");//call the send email function
 				// feedbackOff is set on send and cancel but not on later, so "Feedback Later"
 				// leaves the panel free to return.
-				PlayerPrefs.SetInt("feedbackOff", value:1);
+				PlayerPrefs.SetInt("feedbackOff", 1);
 				this.audio.PlayOneShot(this.clickSound);
 				this.StartCoroutine(this.destroy2());
 			}
 			if (hit2d.transform.name==this.onClick && hit2d.transform.name=="Feedback Cancel"){//Button pressed
 				this.audio.PlayOneShot(this.clickSound);
-				PlayerPrefs.SetInt("feedbackOff", value:1);//did not get feedback
+				PlayerPrefs.SetInt("feedbackOff", 1);//did not get feedback
 				this.StartCoroutine(this.destroy());
 			}
 			if (hit2d.transform.name==this.onClick && hit2d.transform.name=="Feedback Later"){//request is later the feedback page

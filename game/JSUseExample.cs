@@ -11,16 +11,16 @@ public class JSUseExample : MonoBehaviour{
 		// SendMessage needs a receiver named ConnectToPlaySertivce on this object, spelled exactly
 		// so.
 		if (GUI.Button(new Rect(10, 70, 200, 70), "Connect")){
-			this.gameObject.SendMessage(methodName:"ConnectToPlaySertivce");
+			this.gameObject.SendMessage("ConnectToPlaySertivce");
 		}
 	}
 	//method is called when the player is connected
 	public virtual void PlayerConnectd(){
-		Debug.Log(message:"Player Connected Event received");
+		Debug.Log("Player Connected Event received");
 	}
 	//method is called when the player is disconnected
 	public virtual void PlayerDisconected(){
-		Debug.Log(message:"Player Disconected Event received");
+		Debug.Log("Player Disconected Event received");
 	}
 	public virtual void  Main (){
 	}
